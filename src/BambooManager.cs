@@ -1,0 +1,6 @@
+/// <summary>
+/// 竹靈管理
+/// </summary>
+public class BambooManager : Singleton<BambooManager>
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// 能量管理
+/// </summary>
+public class EnergyManager : Singleton<EnergyManager>
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// 菇靈管理
+/// </summary>
+public class MushroomManager : Singleton<MushroomManager>
+{
+}

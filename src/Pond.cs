@@ -1,0 +1,6 @@
+/// <summary>
+/// 池管理
+/// </summary>
+public class Pond : Singleton<Pond>
+{
+}

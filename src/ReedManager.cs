@@ -1,0 +1,6 @@
+/// <summary>
+/// 蘆葦管理
+/// </summary>
+public class ReedManager : Singleton<ReedManager>
+{
+}
