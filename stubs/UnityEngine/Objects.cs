@@ -138,7 +138,7 @@ namespace UnityEngine
         /// <summary>Calls the message on the most derived class that declares it, of any access.</summary>
         internal static void Send(Component component, string message)
         {
-            for (var type = component.GetType(); type != typeof(MonoBehaviour) && component is MonoBehaviour; type = type.BaseType)
+            for (var type = component.GetType(); type != typeof(Component); type = type.BaseType)
             {
                 var method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 if (method != null)
