@@ -23,7 +23,7 @@ namespace UnityEngine
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectsOfType(typeof(T)).FirstOrDefault();
 
         public static Object[] FindObjectsOfType(Type type) =>
-            GameObject.scene.Where(go => go.active).SelectMany(go => go.components).Where(type.IsInstanceOfType).ToArray();
+            GameObject.live.Where(type.IsInstanceOfType).ToArray();
     }
 
     public sealed class GameObject : Object
@@ -31,6 +31,9 @@ namespace UnityEngine
         internal static readonly List<GameObject> scene = new List<GameObject>();
         internal readonly List<Component> components = new List<Component>();
         internal bool active = true;
+
+        /// <summary>The components of the active objects.</summary>
+        internal static IEnumerable<Component> live => scene.Where(go => go.active).SelectMany(go => go.components);
 
         public Transform transform { get; }
 
@@ -101,7 +104,7 @@ namespace UnityEngine
         public static void RunFrame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
-            var live = GameObject.scene.Where(go => go.active).SelectMany(go => go.components).ToArray();
+            var live = GameObject.live.ToArray();
             foreach (var component in live.Where(component => !component.started))
             {
                 component.started = true;
